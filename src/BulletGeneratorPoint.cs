@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class BulletGeneratorPoint : MonoBehaviour {
+
+
+	public Transform Tank;
+	// Use this for initialization
+	void Start () {
+
+		// Set once at start, half a unit left of the tank; later tank moves are not followed.
+		transform.position = new Vector3 (Tank.transform.position.x - 0.5f, Tank.transform.position.y, Tank.transform.position.z);
+		
+	}
+
+}

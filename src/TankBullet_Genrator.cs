@@ -1,0 +1,49 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Fires a bullet every 2 s while the player is alive.
+/// </summary>
+public class TankBullet_Genrator : MonoBehaviour 
+{
+	public GameObject TankBullet;
+	bool isgeneratebullet;
+	/// <summary>
+	/// This static direction is shared by every bullet in flight. The most recent generator to fire
+	/// sets it for all of them.
+	/// </summary>
+	public static Vector3 temp;
+	// Use this for initialization
+	void Start () 
+	{
+		isgeneratebullet = true;
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		if( EnemyKiller.isKill == false)
+		{
+			if( isgeneratebullet)
+			{
+				StartCoroutine("DoSomething");
+			}
+		}
+	}
+	
+	IEnumerator DoSomething()
+	{
+		// The flag is cleared before the wait, so only one coroutine is active per generator.
+		isgeneratebullet = false;
+		bulletGenerate();
+		yield return new WaitForSeconds(2);
+		isgeneratebullet = true;
+	}
+	
+	void bulletGenerate()
+	{
+		// The bullet direction runs from the parent to this muzzle, and its length sets the speed.
+		temp = transform.position - transform.parent.gameObject.transform.position;
+		Instantiate(TankBullet , transform.position , transform.localRotation);
+	}
+}

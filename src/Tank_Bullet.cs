@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class Tank_Bullet : MonoBehaviour {
+
+	public GameObject particle_bullet;
+	public float speed;
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		// Speed is the muzzle offset times speed, in units per second.
+		transform.position += TankBullet_Genrator.temp * Time.deltaTime*speed;
+	}
+	
+	void OnTriggerEnter( Collider other)
+	{
+		// The bullet is removed whatever it hits. A particle effect plays only when it hits
+		// something other than the player.
+		Destroy(gameObject);
+		if( other.tag == "Player")
+		{
+			EnemyKiller.isKill = true;
+		}
+		else
+		{
+			Vector3 temp = new Vector3(transform.position.x , transform.position.y , transform.position.z);
+			// The particle is turned 270 degrees about x.
+			Quaternion rottemp = Quaternion.Euler(270 , 0 , 0);
+			Instantiate(particle_bullet, temp , rottemp);
+		}
+	}
+}
