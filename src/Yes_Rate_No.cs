@@ -14,7 +14,6 @@ public class Yes_Rate_No : MonoBehaviour {
 		}
 		else
 		{
-			// The rate option has no branch here, so it does nothing.
 			if(Select_Button==myEnum.yes)
 			{
 				Debug.Log(" Yes Clicked");
@@ -26,6 +25,11 @@ public class Yes_Rate_No : MonoBehaviour {
 			{
 				Debug.Log(" No Clicked");
 			    Application.LoadLevel("homePage");
+			}
+			
+			else if(Select_Button==myEnum.rate)
+			{
+				Application.OpenURL(DefaultData.rateIt());
 			}
 		}
 		

@@ -1,0 +1,40 @@
+using UnityEngine;
+using Xunit;
+
+// The game keeps its state in static fields: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Starts each test from an empty scene with the game's shared flags cleared.</summary>
+public abstract class Scene
+{
+	protected Scene()
+	{
+		EngineHost.Reset();
+		PlayerPrefs.DeleteAll();
+		EnemyKiller.isKill = false;
+		LevelComplete.isgoal = false;
+		pause_Game.isgamePaused = false;
+		SoundButton.soundState = 0;
+	}
+
+	/// <summary>A scene object with a SpriteRenderer and the given script.</summary>
+	protected static T Add<T>(string name, float x = 0, float y = 0, string tag = "Untagged") where T : Component, new()
+	{
+		var obj = new GameObject(name) { tag = tag };
+		obj.transform.position = new Vector3(x, y, 0);
+		obj.AddComponent<SpriteRenderer>();
+		T script = obj.AddComponent<T>();
+		EngineHost.Enter(obj);
+		return script;
+	}
+
+	protected static void Click(Component button) => button.gameObject.SendMessage("OnMouseDown");
+
+	/// <summary>A contact of the player's collider with the target, as trigger and as collision.</summary>
+	protected static void Touch(Component target, GameObject player)
+	{
+		Collider body = player.GetComponent<Collider>() ?? player.AddComponent<BoxCollider>();
+		target.gameObject.SendMessage("OnTriggerEnter", body);
+		target.gameObject.SendMessage("OnCollisionEnter", new Collision(body));
+	}
+}
