@@ -28,6 +28,13 @@ public abstract class Scene
 		return script;
 	}
 
+	/// <summary>The object stands at x, y within a thousandth.</summary>
+	protected static void At(float x, float y, Component obj)
+	{
+		Assert.Equal(x, obj.transform.position.x, 3);
+		Assert.Equal(y, obj.transform.position.y, 3);
+	}
+
 	protected static void Click(Component button) => button.gameObject.SendMessage("OnMouseDown");
 
 	/// <summary>A contact of the player's collider with the target, as trigger and as collision.</summary>

@@ -10,13 +10,13 @@ namespace UnityEngine
 {
 	public static class EngineHost
 	{
-		/// <summary>Seconds of one frame at time scale 1.</summary>
+		/// <summary>Seconds of one frame at time scale 1; time is kept exact, in decimal.</summary>
 		public const float frameLength = 0.02f;
 		public static int frameCount { get; private set; }
 
-		internal static double now;
+		internal static decimal now;
 		internal static readonly List<GameObject> scene = new List<GameObject>();
-		internal static readonly Dictionary<Object, double> destroyAt = new Dictionary<Object, double>();
+		internal static readonly Dictionary<Object, decimal> destroyAt = new Dictionary<Object, decimal>();
 		static readonly List<Routine> routines = new List<Routine>();
 		static readonly Dictionary<(System.Type, string), MethodInfo> methods = new Dictionary<(System.Type, string), MethodInfo>();
 
@@ -25,7 +25,7 @@ namespace UnityEngine
 			public MonoBehaviour owner;
 			public IEnumerator body;
 			public int frame;
-			public double until;
+			public decimal until;
 		}
 
 		/// <summary>Puts the object and its children into the scene and calls Awake on their scripts.</summary>
@@ -67,18 +67,18 @@ namespace UnityEngine
 				{
 					routines.Remove(routine);
 				}
-				else if (routine.frame < frameCount && now + 1e-6 >= routine.until)
+				else if (routine.frame < frameCount && now >= routine.until)
 				{
 					Step(routine);
 				}
 			}
-			foreach (KeyValuePair<Object, double> due in destroyAt.Where(d => d.Value <= now + 1e-6).ToList())
+			foreach (KeyValuePair<Object, decimal> due in destroyAt.Where(d => d.Value <= now).ToList())
 			{
 				Object.Destroy(due.Key);
 				destroyAt.Remove(due.Key);
 			}
 			scene.RemoveAll(o => !o.Alive);
-			now += Time.deltaTime;
+			now += (decimal)Time.deltaTime;
 			frameCount++;
 			Input.pressed.Clear();
 			Input.released.Clear();
@@ -156,7 +156,7 @@ namespace UnityEngine
 				return;
 			}
 			routine.frame = frameCount;
-			routine.until = routine.body.Current is WaitForSeconds wait ? now + wait.seconds : 0;
+			routine.until = routine.body.Current is WaitForSeconds wait ? now + (decimal)wait.seconds : 0;
 			if (!routines.Contains(routine))
 			{
 				routines.Add(routine);

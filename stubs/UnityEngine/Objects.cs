@@ -31,8 +31,8 @@ namespace UnityEngine
 		/// <summary>Destroys the object after the given scaled seconds; the earliest request stands.</summary>
 		public static void Destroy(Object obj, float t)
 		{
-			double at = EngineHost.now + t;
-			if (!EngineHost.destroyAt.TryGetValue(obj, out double earlier) || at < earlier)
+			decimal at = EngineHost.now + (decimal)t;
+			if (!EngineHost.destroyAt.TryGetValue(obj, out decimal earlier) || at < earlier)
 			{
 				EngineHost.destroyAt[obj] = at;
 			}
