@@ -77,6 +77,24 @@ public class LevelTests : Scene
 	}
 
 	[Fact]
+	public void RotaterStepsRoundAllModesAndSpaceFlipsSideModes()
+	{
+		var rotater = Add<gravityRotater>("Rotater");
+		var modes = new int[4];
+		for (int i = 0; i < 4; i++)
+		{
+			Touch(rotater, level.player);
+			modes[i] = PlayerMove.mygravity;
+		}
+		Assert.Equal(new[] { 4, 3, 2, 1 }, modes);
+		PlayerMove.mygravity = 2;
+		level.Run("Space");
+		Assert.Equal(4, PlayerMove.mygravity);
+		level.Run("Space");
+		Assert.Equal(2, PlayerMove.mygravity);
+	}
+
+	[Fact]
 	public void GoalWinsAfterOneSecond()
 	{
 		Assert.StartsWith("level - ", level.Run("touch Goal"));

@@ -14,6 +14,7 @@ public abstract class Scene
 		EnemyKiller.isKill = false;
 		LevelComplete.isgoal = false;
 		pause_Game.isgamePaused = false;
+		GamePaused_ButtonClicked.isdestroy_GamePausedDialog = false;
 		SoundButton.soundState = 0;
 	}
 
