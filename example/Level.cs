@@ -10,13 +10,12 @@ public class Level
 {
 	public readonly GameObject camera;
 	public readonly GameObject player;
-	public readonly GameObject pauseDialog;
 
 	public Level()
 	{
 		EngineHost.Reset();
 
-		player = Make("Player", "Player", 0, 0);
+		player = Make("Player", "Player", 0);
 		player.AddComponent<SpriteRenderer>();
 		player.AddComponent<Rigidbody>();
 		player.AddComponent<BoxCollider>();
@@ -36,7 +35,7 @@ public class Level
 		audio.win = new AudioClip { name = "win" };
 		audio.dead = new AudioClip { name = "dead" };
 
-		camera = Make("Main Camera", "MainCamera", 0, 0);
+		camera = Make("Main Camera", "MainCamera", 0);
 		camera.transform.position = new Vector3(0, 0, -10);
 		camera.AddComponent<Camera>();
 		camera.AddComponent<AudioSource>();
@@ -49,15 +48,19 @@ public class Level
 		follow.yDown = -5;
 		follow.yUp = 20;
 
-		MultiTouchDetect buttons = Make("Buttons", "Untagged", 0, 0).AddComponent<MultiTouchDetect>();
-		buttons.leftmove = Button<LeftButtonClick>("Left").gameObject;
-		buttons.rightmove = Button<RightButtonClick>("Right").gameObject;
-		buttons.upmove = Button<UpButtonClick>("Up").gameObject;
-		buttons.downmove = Button<DownButtonClick>("Down").gameObject;
-		buttons.gravityButton = Make("Gravity", "Untagged", 0, 0);
+		MultiTouchDetect buttons = Make("Buttons", "Untagged", 0).AddComponent<MultiTouchDetect>();
+		buttons.leftmove = Button("Left");
+		buttons.leftmove.AddComponent<LeftButtonClick>().sprites = Sprites(2);
+		buttons.rightmove = Button("Right");
+		buttons.rightmove.AddComponent<RightButtonClick>().sprites = Sprites(2);
+		buttons.upmove = Button("Up");
+		buttons.upmove.AddComponent<UpButtonClick>().sprites = Sprites(2);
+		buttons.downmove = Button("Down");
+		buttons.downmove.AddComponent<DownButtonClick>().sprites = Sprites(2);
+		buttons.gravityButton = Make("Gravity", "Untagged", 0);
 		buttons.gravityButton.AddComponent<GravityButtonClick>();
 
-		pauseDialog = new GameObject("PauseDialog");
+		var pauseDialog = new GameObject("PauseDialog");
 		pauseDialog.AddComponent<Animator>();
 		pauseDialog.AddComponent<Paused_dialog>();
 		foreach (GamePaused_ButtonClicked.myEnum choice in Enum.GetValues<GamePaused_ButtonClicked.myEnum>())
@@ -66,16 +69,16 @@ public class Level
 			child.AddComponent<GamePaused_ButtonClicked>().Select_Button = choice;
 			child.transform.parent = pauseDialog.transform;
 		}
-		buttons.pausedButton = Make("Pause", "Untagged", 0, 0);
+		buttons.pausedButton = Make("Pause", "Untagged", 0);
 		pause_Game pause = buttons.pausedButton.AddComponent<pause_Game>();
 		pause.pauseddialog = pauseDialog;
 		pause.mycamera = camera;
 
-		GameObject goal = Make("Goal", "Untagged", 20, 0);
+		GameObject goal = Make("Goal", "Untagged", 20);
 		goal.AddComponent<SpriteRenderer>();
 		goal.AddComponent<LevelComplete>().mysprite = Sprites(2);
 
-		GameObject enemy = Make("Enemy", "Untagged", 8, 0);
+		GameObject enemy = Make("Enemy", "Untagged", 8);
 		enemy.AddComponent<EnemyKiller>();
 		EnemyMover mover = enemy.AddComponent<EnemyMover>();
 		mover.maxAmount = 3;
@@ -93,21 +96,19 @@ public class Level
 		return sprites;
 	}
 
-	static GameObject Make(string name, string tag, float x, float y)
+	static GameObject Make(string name, string tag, float x)
 	{
 		var obj = new GameObject(name) { tag = tag };
-		obj.transform.position = new Vector3(x, y, 0);
+		obj.transform.position = new Vector3(x, 0, 0);
 		EngineHost.Enter(obj);
 		return obj;
 	}
 
-	static T Button<T>(string name) where T : MonoBehaviour, new()
+	static GameObject Button(string name)
 	{
-		GameObject button = Make(name, "Untagged", 0, 0);
+		GameObject button = Make(name, "Untagged", 0);
 		button.AddComponent<SpriteRenderer>();
-		T script = button.AddComponent<T>();
-		typeof(T).GetField("sprites").SetValue(script, Sprites(2));
-		return script;
+		return button;
 	}
 
 	/// <summary>Carries out one typed command and returns the line to print.</summary>

@@ -211,38 +211,27 @@ public class WorldTests : Scene
 	[Fact]
 	public void CameraEasesWithinLimitsAndBackgroundFollowsIt()
 	{
-		SoundButton.soundState = 1;
-		var cam = new GameObject("Main Camera") { tag = "MainCamera" };
-		cam.AddComponent<Camera>();
-		cam.AddComponent<AudioSource>();
-		var follow = cam.AddComponent<SmoothCamera2D>();
-		follow.Player = player;
-		follow.target = player.transform;
-		follow.fract = 0.5f;
-		follow.xLeft = -5;
-		follow.xRight = 60;
-		follow.yDown = -5;
-		follow.yUp = 20;
-		EngineHost.Enter(cam);
-		Assert.False(cam.GetComponent<AudioSource>().enabled);
-		var back = Add<BackgroundMover>("Back", 0, 0);
-		back.targetcamera = cam;
+		var level = new Level();
+		Transform cam = level.camera.transform;
+		Assert.True(level.camera.GetComponent<AudioSource>().enabled);
+		var back = Add<BackgroundMover>("Back");
+		back.targetcamera = level.camera;
 		back.transform.position = new Vector3(0, 0, 5);
 		var far = Add<Parallax>("Far");
 		far.offset = 5;
 		var wall = Add<AdjustSprite>("Wall");
 		wall.GetComponent<SpriteRenderer>().sprite = new Sprite { bounds = new Bounds { size = new Vector3(2, 1, 0) } };
 
-		player.transform.position = new Vector3(100, 3, 0);
-		EngineHost.Frames(30);
-		At(60, 3, cam.transform);
+		level.player.transform.position = new Vector3(100, 3, 0);
+		EngineHost.Frames(150);
+		At(60, 3, cam);
 		At(60, 3, back);
 		Assert.Equal(5f, back.transform.position.z);
 		Assert.Equal(-12f, X(far), 3);
 		Assert.Equal(1920f / 1080 * 10 / 2, wall.transform.localScale.x, 3);
 		Assert.Equal(10f, wall.transform.localScale.y);
-		player.transform.position = new Vector3(10, -50, 0);
-		EngineHost.Frames(30);
-		At(10, -5, cam.transform);
+		level.player.transform.position = new Vector3(10, -50, 0);
+		EngineHost.Frames(150);
+		At(10, -5, cam);
 	}
 }

@@ -12,7 +12,7 @@ namespace UnityEngine
 	{
 		/// <summary>Seconds of one frame at time scale 1; time is kept exact, in decimal.</summary>
 		public const float frameLength = 0.02f;
-		public static int frameCount { get; private set; }
+		static int frameCount;
 
 		internal static decimal now;
 		internal static readonly List<GameObject> scene = new List<GameObject>();
