@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -44,7 +43,7 @@ public class LevelTests : Scene
 		EngineHost.Hold(KeyCode.W);
 		EngineHost.Frames(3);
 		Assert.False(MultiTouchDetect.isup);
-		Assert.Equal(Vector3.forward * 0, Velocity);
+		Assert.Equal(default(Vector3), Velocity);
 
 		PlayerMove.mygravity = 2;
 		EngineHost.Frames(2);
@@ -116,7 +115,7 @@ public class LevelTests : Scene
 		float x = enemy.position.x;
 		Assert.EndsWith("dead yes | won no", level.Run("wait 30"));
 		Assert.Equal(x, enemy.position.x);
-		Assert.Equal(Vector3.forward * 0, Velocity);
+		Assert.Equal(default(Vector3), Velocity);
 		Assert.True(level.player.GetComponent<MySprite1>().enabled);
 		Assert.Contains(Shown, level.player.GetComponent<MySprite1>().mysprite);
 		Assert.Equal("dead", level.player.GetComponent<AudioSource>().clip.name);
