@@ -136,9 +136,7 @@ public class Level
 			}
 			else
 			{
-				Collider body = player.GetComponent<Collider>();
-				target.SendMessage("OnTriggerEnter", body);
-				target.SendMessage("OnCollisionEnter", new Collision(body));
+				EngineHost.Contact(target, player.GetComponent<Collider>());
 			}
 			EngineHost.Frame();
 		}

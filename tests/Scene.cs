@@ -38,11 +38,5 @@ public abstract class Scene
 
 	protected static void Click(Component button) => button.gameObject.SendMessage("OnMouseDown");
 
-	/// <summary>A contact of the player's collider with the target, as trigger and as collision.</summary>
-	protected static void Touch(Component target, GameObject player)
-	{
-		Collider body = player.GetComponent<Collider>() ?? player.AddComponent<BoxCollider>();
-		target.gameObject.SendMessage("OnTriggerEnter", body);
-		target.gameObject.SendMessage("OnCollisionEnter", new Collision(body));
-	}
+	protected static void Touch(Component target, GameObject player) => EngineHost.Contact(target.gameObject, player.GetComponent<Collider>());
 }

@@ -106,6 +106,13 @@ namespace UnityEngine
 			Input.released.Add(key);
 		}
 
+		/// <summary>A contact of the body with the target, sent to the target as trigger and as collision.</summary>
+		public static void Contact(GameObject target, Collider body)
+		{
+			target.SendMessage("OnTriggerEnter", body);
+			target.SendMessage("OnCollisionEnter", new Collision(body));
+		}
+
 		/// <summary>Empties the scene and forgets time, keys and the recorded level, url and quit.</summary>
 		public static void Reset()
 		{
