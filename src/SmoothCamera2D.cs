@@ -37,12 +37,12 @@ public class SmoothCamera2D : MonoBehaviour {
 	  		// share of the distance on each step.
 	  		transform.position = Vector3.Lerp (transform.position, follow, fract);
 	
-			// Only one limit is checked at a time. When x is clamped, y is not clamped.
+			// When x is past a limit, y is clamped as well; otherwise one y limit is checked.
 			if(target.position.x < xLeft) {
-		  		follow = new Vector3(xLeft,target.position.y,target.position.z);
+		  		follow = new Vector3(xLeft,Mathf.Clamp(target.position.y,yDown,yUp),target.position.z);
 			} 
 			else if(target.position.x > xRight){
-		    	follow = new Vector3(xRight,target.position.y,target.position.z);
+		    	follow = new Vector3(xRight,Mathf.Clamp(target.position.y,yDown,yUp),target.position.z);
 			}
 			else if(target.position.y < yDown) {
 		  		follow = new Vector3(target.position.x,yDown,target.position.z);

@@ -9,8 +9,7 @@ public class TankBullet_Genrator : MonoBehaviour
 	public GameObject TankBullet;
 	bool isgeneratebullet;
 	/// <summary>
-	/// This static direction is shared by every bullet in flight. The most recent generator to fire
-	/// sets it for all of them.
+	/// The direction of the last bullet fired; each bullet takes it when it is made.
 	/// </summary>
 	public static Vector3 temp;
 	// Use this for initialization

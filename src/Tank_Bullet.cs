@@ -4,12 +4,18 @@ public class Tank_Bullet : MonoBehaviour {
 
 	public GameObject particle_bullet;
 	public float speed;
+	Vector3 direction;
+	
+	void Awake()
+	{
+		direction = TankBullet_Genrator.temp;
+	}
 	
 	// Update is called once per frame
 	void Update () 
 	{
 		// Speed is the muzzle offset times speed, in units per second.
-		transform.position += TankBullet_Genrator.temp * Time.deltaTime*speed;
+		transform.position += direction * Time.deltaTime*speed;
 	}
 	
 	void OnTriggerEnter( Collider other)

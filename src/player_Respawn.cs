@@ -20,11 +20,12 @@ public class player_Respawn : MonoBehaviour {
 		}
 		else
 		{
-			Instantiate(Player, playerSpawnPoint.position, Player.transform.localRotation);
+			GameObject clone = Instantiate(Player, playerSpawnPoint.position, Player.transform.localRotation) as GameObject;
 		  SmoothCamera2D xx=Camera.main.GetComponent<SmoothCamera2D>();
+		   xx.Player = clone;
 		   
-		   // Uses the prefab's position, not the spawn point, and moves 10 units back on z.
-		   miniPlayer.transform.position=new Vector3(Player.transform.position.x,Player.transform.position.y,Player.transform.position.z-10); 
+		   // Puts the mini player at the spawn point, 10 units back on z.
+		   miniPlayer.transform.position=new Vector3(playerSpawnPoint.position.x,playerSpawnPoint.position.y,playerSpawnPoint.position.z-10); 
 		   
 		   
 		

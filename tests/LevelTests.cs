@@ -148,6 +148,9 @@ public class LevelTests : Scene
 		Assert.Same(reborn, mini.Player);
 		Assert.Same(mini.transform, level.camera.GetComponent<SmoothCamera2D>().target);
 		Assert.Equal(-10f, mini.transform.position.z);
+		At(3, 2, mini);
+		EngineHost.Frames(150);
+		At(3, 2, level.camera.transform);
 	}
 
 	[Fact]

@@ -233,5 +233,8 @@ public class WorldTests : Scene
 		level.player.transform.position = new Vector3(10, -50, 0);
 		EngineHost.Frames(150);
 		At(10, -5, cam);
+		level.player.transform.position = new Vector3(-20, 50, 0);
+		EngineHost.Frames(150);
+		At(-5, 20, cam);
 	}
 }

@@ -30,6 +30,11 @@ namespace UnityEngine
 		public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
 	}
 
+	public static class Mathf
+	{
+		public static float Clamp(float value, float min, float max) => value < min ? min : value > max ? max : value;
+	}
+
 	public struct Vector2
 	{
 		public float x;
