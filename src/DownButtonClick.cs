@@ -12,7 +12,6 @@ public class DownButtonClick : MonoBehaviour
 		spriterender = GetComponent<SpriteRenderer>();
 		spriterender.sprite = sprites[0];
 	}
-//		=== Done PC Support ===	
 	void OnMouseDown()
 	{
 		// Input is ignored while dying, after the goal or while paused.

@@ -14,7 +14,6 @@ public class LeftButtonClick : MonoBehaviour
 		spriterender.sprite = sprites[0];
 		}
 
-		//		=== Done PC Support ===	
 		void OnMouseDown()
 		{
 

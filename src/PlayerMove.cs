@@ -208,7 +208,7 @@ public class PlayerMove: MonoBehaviour {
 			transform.localScale = scaleplus;
 			if(playersprite.isrun == true)
 			{
-				rb.velocity = rightvelocityrunone; // step 1
+				rb.velocity = rightvelocityrunone;
 			}
 			else
 			{

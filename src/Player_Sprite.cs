@@ -57,7 +57,7 @@ public class Player_Sprite: MonoBehaviour {
 				{
 					mywalk();
 				}
-				else if( counter >= 1)		//change to run sprtie
+				else if( counter >= 1)		//change to run sprite
 				{
 					myrun();
 				}
