@@ -18,11 +18,11 @@ public class BirdBulletGenerator : MonoBehaviour {
 	void Update () {
 		if (isgeneratebullet) 
 		{
-			StartCoroutine ("DoSomething");
+			StartCoroutine ("shootThenWait");
 		}
 	}
 
-	IEnumerator DoSomething()
+	IEnumerator shootThenWait()
 	{
 		// The flag drops before the wait so Update starts no second coroutine until this one ends,
 		// giving one shot every 2 seconds.

@@ -17,11 +17,11 @@ public class BulletGenerator : MonoBehaviour {
 	void Update () {
 		if (isgeneratebullet) 
 		{
-			StartCoroutine ("DoSomething");
+			StartCoroutine ("shootThenWait");
 		}
 	}
 
-	IEnumerator DoSomething()
+	IEnumerator shootThenWait()
 	{
 		// Clearing the flag first keeps Update from starting overlapping coroutines; one bullet
 		// spawns every 4 seconds.

@@ -10,11 +10,11 @@ public class EnemyKiller : MonoBehaviour
 	{
 		if (other.tag == "Player") 
 		{
-			StartCoroutine(xyz());
+			StartCoroutine(failLevel());
 		}
 	}
 
-	IEnumerator xyz()
+	IEnumerator failLevel()
 	{
 		// isKill freezes input and enemies during the 1.25 second delay before the fail scene
 		// loads.

@@ -29,12 +29,12 @@ public class EnemywithLight : MonoBehaviour
 			{
 				// One cycle shows the sprite and collider for interval seconds, then hides both
 				// for interval seconds; the flag blocks overlapping cycles.
-				StartCoroutine ("DoSomething");
+				StartCoroutine ("blink");
 			}
 		}
 	}
 
-	IEnumerator DoSomething()
+	IEnumerator blink()
 	{
 		isactive = false;
 		Show ();

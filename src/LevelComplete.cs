@@ -33,12 +33,12 @@ public class LevelComplete : MonoBehaviour
 			// loads.
 			isgoal = true;
 
-			StartCoroutine(xy());
+			StartCoroutine(completeLevel());
 			
 		}
 	}
 
-	IEnumerator xy()
+	IEnumerator completeLevel()
 	{
 		yield return new WaitForSeconds(1f);
 		Application.LoadLevel ("levelcomplete");

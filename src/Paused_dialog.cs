@@ -19,11 +19,11 @@ public class Paused_dialog : MonoBehaviour {
 		if( GamePaused_ButtonClicked.isdestroy_GamePausedDialog)
 		{
 			// A new coroutine starts each frame until the flag is cleared 0.25 s later.
-			StartCoroutine(xyz());
+			StartCoroutine(closeDialog());
 		}
 	}
 	
-	IEnumerator xyz()
+	IEnumerator closeDialog()
 	{
 		yield return new WaitForSeconds(0.25f);
 		Destroy(pause_Game.gm);

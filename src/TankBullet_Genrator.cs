@@ -25,12 +25,12 @@ public class TankBullet_Genrator : MonoBehaviour
 		{
 			if( isgeneratebullet)
 			{
-				StartCoroutine("DoSomething");
+				StartCoroutine("shootThenWait");
 			}
 		}
 	}
 	
-	IEnumerator DoSomething()
+	IEnumerator shootThenWait()
 	{
 		// The flag is cleared before the wait, so only one coroutine is active per generator.
 		isgeneratebullet = false;

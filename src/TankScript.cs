@@ -19,11 +19,11 @@ public class TankScript : MonoBehaviour {
 		// myflag makes sure the coroutine starts only once.
 		if( EnemyKiller.isKill && myflag == false)
 		{
-			StartCoroutine(xyz());	
+			StartCoroutine(failLevel());	
 		}
 	}
 	
-	IEnumerator xyz()
+	IEnumerator failLevel()
 	{
 		myflag = true;
 		yield return new WaitForSeconds(1);

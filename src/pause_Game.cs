@@ -82,14 +82,14 @@ public class pause_Game : MonoBehaviour {
 		else if(isgamePaused && istopmoving)
 		{
 	     	Debug.Log("aaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaa");
-		    StartCoroutine(DoSomething());
+		    StartCoroutine(freezeTime());
 		}
 		
 		
 	}
 	
 	
-	IEnumerator DoSomething()
+	IEnumerator freezeTime()
 	{
 	   // Cleared first so Update does not start the coroutine again each frame.
 	   istopmoving=false;
