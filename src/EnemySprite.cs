@@ -9,13 +9,13 @@ public class EnemySprite : MonoBehaviour
 	private float Xpos;
 	private bool maxplus;
 	private bool maxminus;
-	private float X;
+	private float scaleX;
 	private int counter;
 	// Use this for initialization
 	void Start () 
 	{
 		Xpos = transform.position.x;
-		X = transform.localScale.x;
+		scaleX = transform.localScale.x;
 
 	}
 
@@ -62,10 +62,10 @@ public class EnemySprite : MonoBehaviour
 		// ends.
 		if (maxplus == true) {
 			transform.position = new Vector3 (transform.position.x + step, transform.position.y, transform.position.z);
-			transform.localScale = new Vector3(X, transform.localScale.y, transform.localScale.z);
+			transform.localScale = new Vector3(scaleX, transform.localScale.y, transform.localScale.z);
 		} else if (maxminus == true) {
 			transform.position = new Vector3 (transform.position.x - step, transform.position.y, transform.position.z);
-			transform.localScale = new Vector3(-X, transform.localScale.y, transform.localScale.z);
+			transform.localScale = new Vector3(-scaleX, transform.localScale.y, transform.localScale.z);
 		}
 
 	}

@@ -12,13 +12,13 @@ public class EnemyUpandDown : MonoBehaviour
 	private float Ypos;
 	private bool max;
 
-	AnimateTexture AT;
+	AnimateTexture animateTexture;
 
 	// Use this for initialization
 	void Start () 
 	{
 		// Needs an AnimateTexture on the same object, or the rowNumber writes below fail.
-		AT = this.gameObject.GetComponent<AnimateTexture> ();
+		animateTexture = this.gameObject.GetComponent<AnimateTexture> ();
 		Xpos = transform.position.x;
 		Ypos = transform.position.y;
 
@@ -49,20 +49,20 @@ public class EnemyUpandDown : MonoBehaviour
 			if (max == false) {
 				transform.position = new Vector3 (transform.position.x, transform.position.y + step, transform.position.z);
 				// Every branch sets row 1, so the animation row is the same in both directions.
-				AT.rowNumber=1;
+				animateTexture.rowNumber=1;
 			} else {
 				transform.position = new Vector3 (transform.position.x, transform.position.y - step, transform.position.z);
-				AT.rowNumber=1;
+				animateTexture.rowNumber=1;
 			}
 
 		} else {
 			if (max == false) {
 				transform.position = new Vector3 (transform.position.x + step, transform.position.y, transform.position.z);
-				AT.rowNumber=1;
+				animateTexture.rowNumber=1;
 
 			} else {
 				transform.position = new Vector3 (transform.position.x - step, transform.position.y, transform.position.z);
-				AT.rowNumber=1;
+				animateTexture.rowNumber=1;
 
 			}
 		}

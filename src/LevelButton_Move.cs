@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Slides the level cards on the level page; clicked is the target level and each card moves by
-/// speed units per frame.
+/// Slides the level cards on the level page; currentpage is the card to show and each card
+/// moves by speed units per frame.
 /// </summary>
 public class LevelButton_Move : MonoBehaviour
 {
@@ -43,7 +43,7 @@ public class LevelButton_Move : MonoBehaviour
 	{
 		// The card for the newly chosen level moves from 0 to -13.5, and reaching it stops the
 		// slide.
-		if(Select_Button == myEnum.Level1 && LevelPage_ButtonClick.clicked == 1 && LevelPage_ButtonClick.ismoving == true) 
+		if(Select_Button == myEnum.Level1 && LevelPage_ButtonClick.currentpage == 1 && LevelPage_ButtonClick.ismoving == true) 
 		{	
 			transform.position = new Vector3 (transform.position.x - speed, transform.position.y, transform.position.z);
 			if (transform.position.x <= -13.5f) 
@@ -52,7 +52,7 @@ public class LevelButton_Move : MonoBehaviour
 			}
 		} 
 
-		if (Select_Button == myEnum.Level2 && LevelPage_ButtonClick.clicked == 2 && LevelPage_ButtonClick.ismoving == true) 
+		if (Select_Button == myEnum.Level2 && LevelPage_ButtonClick.currentpage == 2 && LevelPage_ButtonClick.ismoving == true) 
 		{
 			transform.position = new Vector3 (transform.position.x - speed, transform.position.y, transform.position.z);
 			if (transform.position.x <= -13.5f) 
@@ -60,7 +60,7 @@ public class LevelButton_Move : MonoBehaviour
 				LevelPage_ButtonClick.ismoving = false;
 			}
 		} 
-		else if(Select_Button == myEnum.Level1 && LevelPage_ButtonClick.clicked == 2 && flag == true) 
+		else if(Select_Button == myEnum.Level1 && LevelPage_ButtonClick.currentpage == 2 && flag == true) 
 				{
 					transform.position = new Vector3 (transform.position.x - speed, transform.position.y, transform.position.z);
 					// 13.5 is one card spacing: a card at -13.5 goes to -27, clearing room for the
@@ -73,7 +73,7 @@ public class LevelButton_Move : MonoBehaviour
 				}
 
 				
-		if (Select_Button == myEnum.Level3 && LevelPage_ButtonClick.clicked == 3 && LevelPage_ButtonClick.ismoving == true) 
+		if (Select_Button == myEnum.Level3 && LevelPage_ButtonClick.currentpage == 3 && LevelPage_ButtonClick.ismoving == true) 
 		{
 			transform.position = new Vector3 (transform.position.x - speed, transform.position.y, transform.position.z);
 			if (transform.position.x <= -13.5f) 
@@ -81,7 +81,7 @@ public class LevelButton_Move : MonoBehaviour
 				LevelPage_ButtonClick.ismoving = false;
 			}
 		} 
-		else if(Select_Button == myEnum.Level2 && LevelPage_ButtonClick.clicked == 3 && flag == true) 
+		else if(Select_Button == myEnum.Level2 && LevelPage_ButtonClick.currentpage == 3 && flag == true) 
 				{
 					transform.position = new Vector3 (transform.position.x - speed, transform.position.y, transform.position.z);
 					if (transform.position.x <= -27f) 
@@ -91,7 +91,7 @@ public class LevelButton_Move : MonoBehaviour
 
 				}
 				
-		if (Select_Button == myEnum.Level4 && LevelPage_ButtonClick.clicked == 4 && LevelPage_ButtonClick.ismoving == true) 
+		if (Select_Button == myEnum.Level4 && LevelPage_ButtonClick.currentpage == 4 && LevelPage_ButtonClick.ismoving == true) 
 		{
 			transform.position = new Vector3 (transform.position.x - speed, transform.position.y, transform.position.z);
 			if (transform.position.x <= -13.5f) 
@@ -99,7 +99,7 @@ public class LevelButton_Move : MonoBehaviour
 				LevelPage_ButtonClick.ismoving = false;
 			}
 		} 
-		else if(Select_Button == myEnum.Level3 && LevelPage_ButtonClick.clicked == 4 && flag == true) 
+		else if(Select_Button == myEnum.Level3 && LevelPage_ButtonClick.currentpage == 4 && flag == true) 
 				{
 					transform.position = new Vector3 (transform.position.x - speed, transform.position.y, transform.position.z);
 					if (transform.position.x <= -27f) 
@@ -114,7 +114,7 @@ public class LevelButton_Move : MonoBehaviour
 	{
 
 		// Going back, the card just left slides from -13.5 past 0 and stops the slide.
-		if (Select_Button == myEnum.Level4 && LevelPage_ButtonClick.clicked == 3 &&  LevelPage_ButtonClick.ismoving == true) 
+		if (Select_Button == myEnum.Level4 && LevelPage_ButtonClick.currentpage == 3 &&  LevelPage_ButtonClick.ismoving == true) 
 		{
 			transform.position = new Vector3 (transform.position.x + speed, transform.position.y, transform.position.z);
 			// Stops at the first step past 0, so the card can overshoot 0 by up to speed.
@@ -124,7 +124,7 @@ public class LevelButton_Move : MonoBehaviour
 
 			
 		} 
-		else if(Select_Button == myEnum.Level3 && LevelPage_ButtonClick.clicked == 3 && flag == true) 
+		else if(Select_Button == myEnum.Level3 && LevelPage_ButtonClick.currentpage == 3 && flag == true) 
 				{
 					transform.position = new Vector3 (transform.position.x + speed, transform.position.y, transform.position.z);
 					if (transform.position.x >= -13.5) {
@@ -133,7 +133,7 @@ public class LevelButton_Move : MonoBehaviour
 					}
 				}
 
-		if (Select_Button == myEnum.Level3 && LevelPage_ButtonClick.clicked == 2 &&  LevelPage_ButtonClick.ismoving == true) 
+		if (Select_Button == myEnum.Level3 && LevelPage_ButtonClick.currentpage == 2 &&  LevelPage_ButtonClick.ismoving == true) 
 		{
 			transform.position = new Vector3 (transform.position.x + speed, transform.position.y, transform.position.z);
 			if (transform.position.x > 0) {
@@ -142,7 +142,7 @@ public class LevelButton_Move : MonoBehaviour
 
 			
 		} 
-		else if(Select_Button == myEnum.Level2 && LevelPage_ButtonClick.clicked == 2 && flag == true) 
+		else if(Select_Button == myEnum.Level2 && LevelPage_ButtonClick.currentpage == 2 && flag == true) 
 				{
 					transform.position = new Vector3 (transform.position.x + speed, transform.position.y, transform.position.z);
 					if (transform.position.x >= -13.5) {
@@ -152,7 +152,7 @@ public class LevelButton_Move : MonoBehaviour
 				}
 
 				
-		if (Select_Button == myEnum.Level2 && LevelPage_ButtonClick.clicked == 1 &&  LevelPage_ButtonClick.ismoving == true) 
+		if (Select_Button == myEnum.Level2 && LevelPage_ButtonClick.currentpage == 1 &&  LevelPage_ButtonClick.ismoving == true) 
 		{
 			transform.position = new Vector3 (transform.position.x + speed, transform.position.y, transform.position.z);
 			if (transform.position.x > 0) {
@@ -161,7 +161,7 @@ public class LevelButton_Move : MonoBehaviour
 
 			
 		} 
-		else if(Select_Button == myEnum.Level1 && LevelPage_ButtonClick.clicked == 1 && flag == true) 
+		else if(Select_Button == myEnum.Level1 && LevelPage_ButtonClick.currentpage == 1 && flag == true) 
 				{
 					transform.position = new Vector3 (transform.position.x + speed, transform.position.y, transform.position.z);
 					if (transform.position.x >= -13.5) {

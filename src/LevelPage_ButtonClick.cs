@@ -19,7 +19,7 @@ public class LevelPage_ButtonClick : MonoBehaviour {
 	/// <summary>
 	/// Current page number. The shown Update code handles only pages 1 and 2.
 	/// </summary>
-	public static int clicked;
+	public static int currentpage;
 	public static bool isleftclicked; 
 	public static bool isrightclicked;
 	public static bool ismoving;
@@ -32,7 +32,7 @@ public class LevelPage_ButtonClick : MonoBehaviour {
 		// ismoving are cleared.
 		isrightclicked = true;
 		ismoving = true;
-		clicked = 1;
+		currentpage = 1;
 		spriterenderer = GetComponent<SpriteRenderer>();
 		boxcollider2d = GetComponent<BoxCollider2D>();
 	}
@@ -50,7 +50,7 @@ public class LevelPage_ButtonClick : MonoBehaviour {
 				isrightclicked = true;
 				isleftclicked = false;
 				ismoving = true;
-				clicked++;
+				currentpage++;
 			}
 			else if( Select_Button == myEnum.previous)
 			{
@@ -58,7 +58,7 @@ public class LevelPage_ButtonClick : MonoBehaviour {
 				isleftclicked = true;
 				isrightclicked = false;
 				ismoving = true;
-				clicked--;
+				currentpage--;
 			}
 			else if( Select_Button == myEnum.back)
 			{
@@ -72,7 +72,7 @@ public class LevelPage_ButtonClick : MonoBehaviour {
 	{
 		// On page 1 there is nothing before it, so previous is hidden and can't be clicked. Next
 		// is shown.
-		if( clicked == 1)
+		if( currentpage == 1)
 		{
 			if( Select_Button == myEnum.previous)
 			{
@@ -87,7 +87,7 @@ public class LevelPage_ButtonClick : MonoBehaviour {
 		}
 		
 		// On page 2 this is reversed. Next is hidden and previous is shown.
-		if( clicked == 2)
+		if( currentpage == 2)
 		{
 			if( Select_Button == myEnum.previous)
 			{

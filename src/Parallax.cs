@@ -7,7 +7,7 @@ using UnityEngine;
 public class Parallax : MonoBehaviour {
 
   
-	float X;
+	float startX;
 	/// <summary>
 	/// A larger offset gives slower scrolling. An offset of 0 divides by zero.
 	/// </summary>
@@ -16,7 +16,7 @@ public class Parallax : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		X = Camera.main.transform.position.x;
+		startX = Camera.main.transform.position.x;
 	}
 	
 	// Update is called once per frame
@@ -24,13 +24,13 @@ public class Parallax : MonoBehaviour {
 	{
 		if (FollowCamera) 
 		{
-			// Example: camera moves 10 from X with offset 5, so this layer sits at 2, or at -2
+			// Example: camera moves 10 from startX with offset 5, so this layer sits at 2, or at -2
 			// when FollowCamera is false.
-			transform.position = new Vector3((Camera.main.transform.position.x-X)/offset, Camera.main.transform.position.y,transform.position.z);
+			transform.position = new Vector3((Camera.main.transform.position.x-startX)/offset, Camera.main.transform.position.y,transform.position.z);
 		}
 		else 
 		{
-			transform.position = new Vector3((X-Camera.main.transform.position.x)/offset, Camera.main.transform.position.y,transform.position.z);
+			transform.position = new Vector3((startX-Camera.main.transform.position.x)/offset, Camera.main.transform.position.y,transform.position.z);
 		}
 	}
 }

@@ -26,7 +26,7 @@ public class Paused_dialog : MonoBehaviour {
 	IEnumerator closeDialog()
 	{
 		yield return new WaitForSeconds(0.25f);
-		Destroy(pause_Game.gm);
+		Destroy(pause_Game.dialogClone);
 		GamePaused_ButtonClicked.isdestroy_GamePausedDialog = false;
 		// Tells pause_Game that the dialog is gone.
 		pause_Game.istopmoving = true;

@@ -55,7 +55,7 @@ public class PlayerMove: MonoBehaviour {
 	Vector3 fourdown;
 	
 	SpriteRenderer spriterenderer;
-	float mycolor;
+	float alpha;
 	
 	// Use this for initialization
 	void Start () 
@@ -63,7 +63,7 @@ public class PlayerMove: MonoBehaviour {
 		playersprite = GetComponent<Player_Sprite>();
 		spriterenderer = GetComponent<SpriteRenderer>();
 		// Starting alpha. It is used as a countdown for the fade when the level is won.
-		mycolor = GetComponent<SpriteRenderer>().color.a;
+		alpha = GetComponent<SpriteRenderer>().color.a;
 		rb = GetComponent<Rigidbody>();
 		
 		//walk left
@@ -139,8 +139,8 @@ public class PlayerMove: MonoBehaviour {
 		{
 			// Alpha drops by 0.2 for each physics step, so a starting alpha of 1 reaches 0 after 5
 			// steps.
-			spriterenderer.color = new Color( spriterenderer.color.r , spriterenderer.color.g , spriterenderer.color.b ,mycolor);
-			mycolor-= 0.2f;
+			spriterenderer.color = new Color( spriterenderer.color.r , spriterenderer.color.g , spriterenderer.color.b ,alpha);
+			alpha-= 0.2f;
 		}
 		
 		//change physic.const and gameobject rotation.

@@ -8,10 +8,10 @@ public class Rotater : MonoBehaviour {
 	// Update is called once per frame
 	void FixedUpdate () 
 	{
-		RotateLeft();
+		RotateClockwise();
 	}
 	
-	void RotateLeft()
+	void RotateClockwise()
 	{
 		if(EnemyKiller.isKill == false)
 		{

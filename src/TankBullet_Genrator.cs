@@ -11,7 +11,7 @@ public class TankBullet_Genrator : MonoBehaviour
 	/// <summary>
 	/// The direction of the last bullet fired; each bullet takes it when it is made.
 	/// </summary>
-	public static Vector3 temp;
+	public static Vector3 bulletDirection;
 	// Use this for initialization
 	void Start () 
 	{
@@ -42,7 +42,7 @@ public class TankBullet_Genrator : MonoBehaviour
 	void bulletGenerate()
 	{
 		// The bullet direction runs from the parent to this muzzle, and its length sets the speed.
-		temp = transform.position - transform.parent.gameObject.transform.position;
+		bulletDirection = transform.position - transform.parent.gameObject.transform.position;
 		Instantiate(TankBullet , transform.position , transform.localRotation);
 	}
 }

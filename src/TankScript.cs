@@ -7,17 +7,17 @@ using System.Collections;
 public class TankScript : MonoBehaviour {
 
 	// Use this for initialization
-	bool myflag;
+	bool isfailing;
 	void Start () 
 	{
-		myflag = false;
+		isfailing = false;
 	}
 	
 	// Update is called once per frame
 	void Update () 
 	{
-		// myflag makes sure the coroutine starts only once.
-		if( EnemyKiller.isKill && myflag == false)
+		// isfailing makes sure the coroutine starts only once.
+		if( EnemyKiller.isKill && isfailing == false)
 		{
 			StartCoroutine(failLevel());	
 		}
@@ -25,7 +25,7 @@ public class TankScript : MonoBehaviour {
 	
 	IEnumerator failLevel()
 	{
-		myflag = true;
+		isfailing = true;
 		yield return new WaitForSeconds(1);
 		Application.LoadLevel("levelFail");
 		// isKill is static, so it is reset here so the next scene doesn't start dead.

@@ -8,7 +8,7 @@ public class Tank_Bullet : MonoBehaviour {
 	
 	void Awake()
 	{
-		direction = TankBullet_Genrator.temp;
+		direction = TankBullet_Genrator.bulletDirection;
 	}
 	
 	// Update is called once per frame

@@ -12,7 +12,7 @@ public class WormDynamic : MonoBehaviour {
 	bool maxminus;
 	public float maxAmount;
 	public float step;
-	float X;
+	float scaleX;
 	
 	int counter;
 	
@@ -23,7 +23,7 @@ public class WormDynamic : MonoBehaviour {
 	 
 		mysprite=GetComponent<MySprite>();
 		Xpos=transform.position.x;
-		X=transform.localScale.x;
+		scaleX=transform.localScale.x;
 	}
 	
 	void FixedUpdate () {
@@ -77,13 +77,13 @@ public class WormDynamic : MonoBehaviour {
 		if(maxplus)
 		{
 			transform.position=new Vector3(transform.position.x + step,transform.position.y,transform.position.z);
-				transform.localScale=new Vector3(X,transform.localScale.y,transform.localScale.z);
+				transform.localScale=new Vector3(scaleX,transform.localScale.y,transform.localScale.z);
 		}
 		else if (maxminus)
 		{
 			transform.position=new Vector3(transform.position.x - step,transform.position.y,transform.position.z);
 				// Flips the sprite by negating the scale captured in Start.
-				transform.localScale=new Vector3(-X,transform.localScale.y,transform.localScale.z);
+				transform.localScale=new Vector3(-scaleX,transform.localScale.y,transform.localScale.z);
 		}
 		
 	}

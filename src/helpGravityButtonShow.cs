@@ -4,13 +4,13 @@ public class helpGravityButtonShow : MonoBehaviour {
 
 
 	private SpriteRenderer rend;
-	private BoxCollider2D bx2;
+	private BoxCollider2D boxcollider2d;
 	
 	// Use this for initialization
 	void Start () {
 	 
 		rend =GetComponent<SpriteRenderer>();
-		bx2= GetComponent<BoxCollider2D>();
+		boxcollider2d= GetComponent<BoxCollider2D>();
 	}
 	
 	// Update is called once per frame
@@ -20,13 +20,13 @@ public class helpGravityButtonShow : MonoBehaviour {
 		if(HelpgravityButtonStartShow.isstart)
 		{
 		   rend.enabled=true;
-		   bx2.enabled=true;
+		   boxcollider2d.enabled=true;
 		}
 		
 		else
 		{
 		   rend.enabled=false;
-		   bx2.enabled=false;
+		   boxcollider2d.enabled=false;
 		}
 	}
 }

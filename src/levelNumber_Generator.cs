@@ -11,7 +11,7 @@ public class levelNumber_Generator : MonoBehaviour {
 	public GameObject lockButton;
 	
 	
-	GameObject gm;
+	GameObject button;
 	
 	Vector3 buttonInitialPos;
 	private int count=1;
@@ -25,21 +25,21 @@ public class levelNumber_Generator : MonoBehaviour {
 	   replayPage=GetComponent<ReplayPage_ButtonClick> ();
 	   levelUnlock=replayPage.getstate();
 
-	 for (int a=0; a<3; a++)
+	 for (int row=0; row<3; row++)
 	 {
-		 for(int b=0;b<5;b++)
+		 for(int column=0;column<5;column++)
 		 {
 			 // Columns are 1.8 units apart going right, rows 1.8 units apart going down.
-			 buttonInitialPos=new Vector3(b * 1.8f + transform.position.x + 10f,  -(a*1.8f) -transform.position.y+1.7f, transform.position.z);
+			 buttonInitialPos=new Vector3(column * 1.8f + transform.position.x + 10f,  -(row*1.8f) -transform.position.y+1.7f, transform.position.z);
 			 
 			 
 			 // Only unlocked slots advance count, so locked buttons fill the rest of the grid.
 			 if(count<=levelUnlock)
 			 {
-				  gm= Instantiate(unlockButton, buttonInitialPos, Quaternion.identity) as GameObject;
-				  gm.transform.parent=GameObject.Find("Level1").transform;
+				  button= Instantiate(unlockButton, buttonInitialPos, Quaternion.identity) as GameObject;
+				  button.transform.parent=GameObject.Find("Level1").transform;
 				  
-			    TextMesh levelnotext=gm.GetComponent<TextMesh>();
+			    TextMesh levelnotext=button.GetComponent<TextMesh>();
 			  
                 levelnotext.text=string.Empty+count;
 			  
@@ -48,8 +48,8 @@ public class levelNumber_Generator : MonoBehaviour {
 	   		 }
 			 else
 			 {
-				  gm= Instantiate(lockButton, buttonInitialPos, Quaternion.identity) as GameObject;
-				  gm.transform.parent=GameObject.Find("Level1").transform;	 
+				  button= Instantiate(lockButton, buttonInitialPos, Quaternion.identity) as GameObject;
+				  button.transform.parent=GameObject.Find("Level1").transform;	 
 			 }
 		 }
 		
@@ -57,19 +57,19 @@ public class levelNumber_Generator : MonoBehaviour {
 	 
 	 // The second page resumes at 15; count is raised before labelling, so labels begin at 16.
 	 count=15;
-	 for (int a=0; a<3; a++)
+	 for (int row=0; row<3; row++)
 	 {
-		 for(int b=0;b<5;b++)
+		 for(int column=0;column<5;column++)
 		 {
-			 buttonInitialPos=new Vector3(b * 1.8f + transform.position.x + 10f,  -(a*1.8f) -transform.position.y+1.7f, transform.position.z);
+			 buttonInitialPos=new Vector3(column * 1.8f + transform.position.x + 10f,  -(row*1.8f) -transform.position.y+1.7f, transform.position.z);
 			 
 			 // Strict less-than because count is incremented first: with levelUnlock 17, labels 16
 			 // and 17 are unlocked.
 			 if(count<levelUnlock)
 			 {
-			    gm= Instantiate(unlockButton, buttonInitialPos, Quaternion.identity) as GameObject;
-			    gm.transform.parent=GameObject.Find("Level2").transform;
-			    TextMesh levelnotext=gm.GetComponent<TextMesh>();
+			    button= Instantiate(unlockButton, buttonInitialPos, Quaternion.identity) as GameObject;
+			    button.transform.parent=GameObject.Find("Level2").transform;
+			    TextMesh levelnotext=button.GetComponent<TextMesh>();
                 
 				count++;			
 			    levelnotext.text=string.Empty+count;
@@ -77,8 +77,8 @@ public class levelNumber_Generator : MonoBehaviour {
 			 }
 			 else
 			 {
-				  gm= Instantiate(lockButton, buttonInitialPos, Quaternion.identity) as GameObject;
-			      gm.transform.parent=GameObject.Find("Level2").transform;
+				  button= Instantiate(lockButton, buttonInitialPos, Quaternion.identity) as GameObject;
+			      button.transform.parent=GameObject.Find("Level2").transform;
 			 }
 		  }
 		

@@ -12,7 +12,7 @@ public class pause_Game : MonoBehaviour {
 	
 	public GameObject mycamera;
 	
-	public static GameObject gm;
+	public static GameObject dialogClone;
 	
 	
 	public static bool istopmoving;
@@ -47,9 +47,9 @@ public class pause_Game : MonoBehaviour {
 		{
 		    isgamePaused=true;
 		    // Spawned 30 units left of the camera and parented to it so it moves with the view.
-		    Vector3 dial=new Vector3(mycamera.transform.position.x-30,mycamera.transform.position.y,mycamera.transform.position.z);
-		    gm= Instantiate(pauseddialog, dial, Quaternion.identity) as GameObject;
-            gm.transform.parent=GameObject.Find("Main Camera").transform;	    
+		    Vector3 dialogPosition=new Vector3(mycamera.transform.position.x-30,mycamera.transform.position.y,mycamera.transform.position.z);
+		    dialogClone= Instantiate(pauseddialog, dialogPosition, Quaternion.identity) as GameObject;
+            dialogClone.transform.parent=GameObject.Find("Main Camera").transform;	    
 		}
 	    
 	}

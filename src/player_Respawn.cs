@@ -21,8 +21,8 @@ public class player_Respawn : MonoBehaviour {
 		else
 		{
 			GameObject clone = Instantiate(Player, playerSpawnPoint.position, Player.transform.localRotation) as GameObject;
-		  SmoothCamera2D xx=Camera.main.GetComponent<SmoothCamera2D>();
-		   xx.Player = clone;
+		  SmoothCamera2D smoothCamera=Camera.main.GetComponent<SmoothCamera2D>();
+		   smoothCamera.Player = clone;
 		   
 		   // Puts the mini player at the spawn point, 10 units back on z.
 		   miniPlayer.transform.position=new Vector3(playerSpawnPoint.position.x,playerSpawnPoint.position.y,playerSpawnPoint.position.z-10); 
@@ -30,7 +30,7 @@ public class player_Respawn : MonoBehaviour {
 		   
 		
 		   // The camera follows the mini player rather than the new player.
-		   xx.target=miniPlayer.transform;
+		   smoothCamera.target=miniPlayer.transform;
 		}
 		
 	}

@@ -6,11 +6,11 @@ public class sprite6 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	 
-		RotateLeft();
+		RotateClockwise();
 	}
 	
 	
-	void RotateLeft()
+	void RotateClockwise()
 	{
 	 
 		 // Rotates 2 degrees clockwise per frame, so speed depends on frame rate.

@@ -78,7 +78,7 @@ public class MenuTests : Scene
 
 		EngineHost.Frames(3);
 		Click(next);
-		Assert.Equal(1, LevelPage_ButtonClick.clicked);
+		Assert.Equal(1, LevelPage_ButtonClick.currentpage);
 		EngineHost.Frames(6);
 		Assert.Equal(-13.5f, first.transform.position.x);
 		Assert.False(previous.GetComponent<SpriteRenderer>().enabled || previous.GetComponent<BoxCollider2D>().enabled);
