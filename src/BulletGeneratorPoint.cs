@@ -8,7 +8,7 @@ public class BulletGeneratorPoint : MonoBehaviour {
 	void Start () {
 
 		// Set once at start, half a unit left of the tank; later tank moves are not followed.
-		transform.position = new Vector3 (Tank.transform.position.x - 0.5f, Tank.transform.position.y, Tank.transform.position.z);
+		transform.position = new Vector3 (Tank.position.x - 0.5f, Tank.position.y, Tank.position.z);
 		
 	}
 

@@ -13,8 +13,7 @@ public class BulletMover : MonoBehaviour {
 		// removed after 0.5 seconds.
 		Destroy(this.gameObject);
 
-		GameObject clone;
-		clone = Instantiate(particle_system,this.transform.position,this.transform.localRotation) as GameObject;
+		GameObject clone = Instantiate(particle_system,this.transform.position,this.transform.localRotation) as GameObject;
 		clone.GetComponent<ParticleSystem>().enableEmission = true;
 		Destroy(clone,0.5f);
 

@@ -6,9 +6,6 @@ public class CheckPointHorizontal : MonoBehaviour
 	{
 		if (other.tag == "Player") 
 		{
-			// Both flags end false; the true assignments are overwritten at once.
-			MultiTouchDetect.isshowleft = true;
-			MultiTouchDetect.isshowright = true;
 			MultiTouchDetect.isshowleft = false;
 			MultiTouchDetect.isshowright = false;
 				

@@ -17,11 +17,11 @@ public class DefaultData : MonoBehaviour {
 		else if(CID_PID.CID == 10004)
 		{
 			// The link carries CID and PID as query values.
-			rateurl = "http://www.examplepublisher.example/wap/index.aspx?Cid=" + CID_PID.CID + "&Appid=" + CID_PID.PID + "";
+			rateurl = "http://www.examplepublisher.example/wap/index.aspx?Cid=" + CID_PID.CID + "&Appid=" + CID_PID.PID;
 		}
 		else if(CID_PID.CID == 10005)
 		{
-			rateurl = "http://www.examplepublisher.example/wap/index.aspx?Cid=" + CID_PID.CID + "&Appid=" + CID_PID.PID + "";
+			rateurl = "http://www.examplepublisher.example/wap/index.aspx?Cid=" + CID_PID.CID + "&Appid=" + CID_PID.PID;
 		}
 
 		return rateurl;
@@ -42,11 +42,11 @@ public class DefaultData : MonoBehaviour {
 		else if(CID_PID.CID == 10004)
 		{
 			// Only CID is appended here; PID is not used.
-			moreappurl = "http://www.examplepublisher.example/wap/index.aspx?Cid=" + CID_PID.CID +"" + "";
+			moreappurl = "http://www.examplepublisher.example/wap/index.aspx?Cid=" + CID_PID.CID;
 		}
 		else if(CID_PID.CID == 10005)
 		{
-			moreappurl = "http://www.examplepublisher.example/wap/index.aspx?Cid=" + CID_PID.CID +"" + "";
+			moreappurl = "http://www.examplepublisher.example/wap/index.aspx?Cid=" + CID_PID.CID;
 		}
 
 		return moreappurl;

@@ -12,7 +12,7 @@ public class EnemyFollowMover : MonoBehaviour
 
 			// Lerp with speed as a fraction per step: 0.1 covers 10% of the remaining gap each
 			// physics step; 1 snaps.
-			transform.position = Vector3.Lerp (transform.position, Player.transform.position, speed);
+			transform.position = Vector3.Lerp (transform.position, Player.position, speed);
 			}
 		}
 	

@@ -42,9 +42,8 @@ public class GamePaused_ButtonClicked : MonoBehaviour {
 		else if(Select_Button == myEnum.replay)
 		{
 			pause_Game.isgamePaused = false;
-			string levelstr = "playPage";
 			// Replay reloads the scene named playPage followed by the current level number.
-			Application.LoadLevel (levelstr + loadLevel.currentlevel);
+			Application.LoadLevel ("playPage" + loadLevel.currentlevel);
 
 		}
 

@@ -22,10 +22,9 @@ public class LevelFail_ButtonClick : MonoBehaviour
 		else if(Select_Button == myenum.replay)
 		{
 
-			string levelstr = "playPage";
 			// Replay builds the scene name from playPage and the current level number, so such
 			// scenes must exist.
-			Application.LoadLevel (levelstr + loadLevel.currentlevel);
+			Application.LoadLevel ("playPage" + loadLevel.currentlevel);
 			
 		}
 

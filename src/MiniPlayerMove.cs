@@ -6,7 +6,6 @@ using UnityEngine;
 public class MiniPlayerMove : MonoBehaviour {
 
 	public GameObject Player;
-	GameObject clone;
 	// Use this for initialization
 	void Start () 
 	{
@@ -24,8 +23,7 @@ public class MiniPlayerMove : MonoBehaviour {
 		{
 			// If the player is missing, for example after a respawn, it is found again by tag and
 			// followed from the next frame.
-			clone = GameObject.FindWithTag("Player");
-			Player = clone;
+			Player = GameObject.FindWithTag("Player");
 		}
 	}
 }

@@ -9,6 +9,6 @@ public class PlayerRespawnPoint : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		transform.position = new Vector3 (Player.transform.position.x , Player.transform.position.y , Player.transform.position.z);
+		transform.position = Player.position;
 	}
 }

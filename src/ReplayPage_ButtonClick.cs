@@ -27,7 +27,6 @@ public class ReplayPage_ButtonClick : MonoBehaviour {
 		// currentlevel as the next level.
 		checkAutoSave();
 		
-		string mycase="playPage";
 		if( Select_Button == myEnum.home)
 		{
 			Application.LoadLevel("homePage");
@@ -36,7 +35,7 @@ public class ReplayPage_ButtonClick : MonoBehaviour {
 		{
 			// Replay steps back by one to reload the level that was just played, and undoes the
 			// increment.
-			Application.LoadLevel(mycase + (loadLevel.currentlevel-1));
+			Application.LoadLevel("playPage" + (loadLevel.currentlevel-1));
 			
 			loadLevel.currentlevel-=1;
 		}
@@ -47,7 +46,7 @@ public class ReplayPage_ButtonClick : MonoBehaviour {
 			{
 				loadLevel.currentlevel=1;
 			}
-			Application.LoadLevel(mycase + loadLevel.currentlevel);
+			Application.LoadLevel("playPage" + loadLevel.currentlevel);
 		}
 	}
 	

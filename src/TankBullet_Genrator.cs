@@ -42,7 +42,7 @@ public class TankBullet_Genrator : MonoBehaviour
 	void bulletGenerate()
 	{
 		// The bullet direction runs from the parent to this muzzle, and its length sets the speed.
-		bulletDirection = transform.position - transform.parent.gameObject.transform.position;
+		bulletDirection = transform.position - transform.parent.position;
 		Instantiate(TankBullet , transform.position , transform.localRotation);
 	}
 }

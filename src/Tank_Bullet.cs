@@ -29,10 +29,8 @@ public class Tank_Bullet : MonoBehaviour {
 		}
 		else
 		{
-			Vector3 temp = new Vector3(transform.position.x , transform.position.y , transform.position.z);
 			// The particle is turned 270 degrees about x.
-			Quaternion rottemp = Quaternion.Euler(270 , 0 , 0);
-			Instantiate(particle_bullet, temp , rottemp);
+			Instantiate(particle_bullet, transform.position , Quaternion.Euler(270 , 0 , 0));
 		}
 	}
 }

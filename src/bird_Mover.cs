@@ -42,13 +42,12 @@ public class bird_Mover : MonoBehaviour {
 		if(!max)
 		{
 			transform.position=new Vector3(transform.position.x + step,transform.position.y,transform.position.z);
-			// Lerp with t of 1 returns the second vector, so this just sets plusx.
-			transform.localScale =Vector3.Lerp (minusx, plusx, 1f);
+			transform.localScale =plusx;
 		}
 		else
 		{
 			transform.position=new Vector3(transform.position.x-step,transform.position.y,transform.position.z);
-		    transform.localScale =Vector3.Lerp (plusx, minusx, 1f);
+		    transform.localScale =minusx;
 		}
 		
 		

@@ -22,8 +22,7 @@ public class loadLevel : MonoBehaviour {
 		}
 		else
 		{
-		  string a= "playPage";
-		  Application.LoadLevel(a+ tm.text);
+		  Application.LoadLevel("playPage"+ tm.text);
 		}
 		
 		// Kept static so the next scene can show the chosen level.
