@@ -63,7 +63,7 @@ public class PlayerMove: MonoBehaviour {
 		playersprite = GetComponent<Player_Sprite>();
 		spriterenderer = GetComponent<SpriteRenderer>();
 		// Starting alpha. It is used as a countdown for the fade when the level is won.
-		alpha = GetComponent<SpriteRenderer>().color.a;
+		alpha = spriterenderer.color.a;
 		rb = GetComponent<Rigidbody>();
 		
 		//walk left
